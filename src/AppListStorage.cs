@@ -22,10 +22,14 @@ public class AppListStorage//saving and loading of xml data
         // Throws if the file is missing, leaving ListData unchanged; otherwise the loaded list
         // replaces it entirely.
         FileStream reader = new FileStream(filename, FileMode.Open);
-
-        ListData = (AppList)serializer.Deserialize(reader);
-
-        reader.Close();
+        try
+        {
+            ListData = (AppList)serializer.Deserialize(reader);
+        }
+        finally
+        {
+            reader.Close();
+        }
     }
 }//public class AppListStorage
 }//
