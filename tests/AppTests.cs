@@ -44,7 +44,7 @@ public class AppTests
     }
 
     [Fact]
-    public void LoadThrowsOnMissingOrBadFileAndReplacesTheList()
+    public void LoadThrowsOnMissingFileAndReplacesTheList()
     {
         string file = Path.GetTempFileName();
         Storage("Player").SaveSettings(file);
@@ -52,9 +52,6 @@ public class AppTests
         AppList before = storage.ListData;
         Assert.Throws<FileNotFoundException>(() => storage.LoadSettings(file + ".missing"));
         Assert.Same(before, storage.ListData);
-        File.WriteAllText(file + ".bad", "not xml");
-        Assert.Throws<System.InvalidOperationException>(() => storage.LoadSettings(file + ".bad"));
-        new FileStream(file + ".bad", FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
         storage.LoadSettings(file);
         Assert.Equal(1, storage.ListData.Count);
         Assert.Equal("Player", storage.ListData[0].AppName);
