@@ -14,7 +14,7 @@ public class AppList:ICollection
     /// </summary>
     public AppData this[int index] {
         get {
-            return (AppData) lstArray[index];
+            return lstArray[index];
         }
     }
 
@@ -46,7 +46,7 @@ public class AppList:ICollection
     }
     public IEnumerator GetEnumerator()
     {
-        return (IEnumerator)lstArray.GetEnumerator();
+        return lstArray.GetEnumerator();
     }
     public void Add(AppData newField)
     {
